@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class VideoListenerImplementation : StartApp.StartAppWrapper.VideoListener
+{
+
+    public void onVideoCompleted()
+    {
+        // called after a video has finished playing
+    }
+
+}
