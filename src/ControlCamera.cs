@@ -134,9 +134,9 @@ public class ControlCamera : MonoBehaviour
                 if (Mathf.Sign(hit.point.y - MinhaRabiola.transform.position.y) < 0)
                 {
                     hit.transform.parent.FindChild("Collider").gameObject.SetActive(false);
-                    hit.transform.parent.GetComponent<TheNew3DAI>()._animator.SetBool("IdleEnemy", false);
-                    hit.transform.parent.GetComponent<TheNew3DAI>()._animator.SetBool("IsFly", false);
-                    hit.transform.parent.GetComponent<TheNew3DAI>().enabled = false;
+                    hit.transform.parent.GetComponent<New3DAI>()._animator.SetBool("IdleEnemy", false);
+                    hit.transform.parent.GetComponent<New3DAI>()._animator.SetBool("IsFly", false);
+                    hit.transform.parent.GetComponent<New3DAI>().enabled = false;
                     hit.transform.parent.FindChild("Seta").gameObject.SetActive(true);
                     hit.transform.parent.GetComponent<DownEnemy3D>().enabled = true;
                     InGameManager3D.MandaOutro = true;

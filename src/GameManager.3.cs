@@ -1,5 +1,4 @@
 using UnityEngine;
-	using GooglePlayGames;
 
 	/* 1 = Papel
 	 * 2 = Linha
@@ -858,7 +857,7 @@ public partial class GameManager : MonoBehaviour
 							_PapelBuyListColecaoElemental [int.Parse (MakeIDCode)] = 1;
 							Ouro -= MakeButtonBuyElemental [int.Parse (MakeIDCode)].PriceOuro;
 							for (var i = 0; i < _PapelBuyListColecaoElemental.Length; i++) {
-								PlayerPrefs.SetInt ("_PapelBuyListColecaoElemental" + int.Parse (MakeIDCode), 1);
+								PlayerPrefs.SetInt ("PapelPipaColecaoElemental" + int.Parse (MakeIDCode), 1);
 							}
 							PlayerPrefs.SetInt ("Ouro", Ouro);
 							ComprouParabens.SetActive (true);

@@ -1,11 +1,149 @@
 using System.Collections.Generic;
 using UnityEngine;
-using CaptureAndSaveLib;
 
 using UnityEngine.UI;
 
 
 public partial class GameManager : MonoBehaviour {
+	// Textos e imagens da loja
+	public Text Atributo_1_Descricao, Atributo_2_Descricao, Atributo_1, Atributo_2, NameLocal, PriceLocal, PriceLocal_Ouro, ItemDescription;
+	public Image ImagemLocal, Colecao, Raridade, CheckResolution;
+	public Sprite[] JoiaOuNao;
+	public GameObject ComprouParabens, Conecte, buttonInventary;
+	public GameObject[] Descrições, Categorias;
+	public List<GameObject> Items;
+
+	// Catalogos
+	public BuyPipa[] MakeButtonBuy, MakeButtonBuyTimes, MakeButtonBuyColecaoRua, MakeButtonBuyColecaoHerois, MakeButtonBuyColecaoRandom1, MakeButtonBuyColecaoRandom2,
+		MakeButtonBuyMosaico, MakeButtonBuyColecaoCores, MakeButtonBuyNatal, MakeButtonBuyElemental, MakeButtonLinhas, MakeButtonLinhas_Atributos, MakeButtonPipas,
+		MakeButtonRabiolas, MakeButtonRabiolas_Colors, MakeButtonCarreteis_6, MakeButtonCarreteis_4, MakeButtonCarreteis_Estilizados, MakeButtonCarreteis_Times,
+		MakeButtonDetalhes, MakeButtonDetalhesTimes, MakeButtonDetalhesDocinhos, PipasDefault, LinhasDefault;
+
+	// Itens comprados (1 = comprado)
+	public int[] _PapelBuyList, _PapelBuyListTimes, _PapelBuyListColecaoRua, _PapelBuyListColecaoHerois, _PapelBuyListColecaoRandom1, _PapelBuyListColecaoRandom2,
+		_PapelBuyListColecaoMosaico, _PapelBuyListColecaoCores, _PapelBuyListColecaoNatal, _PapelBuyListColecaoElemental, _LinhaBuyList, _LinhaAtributosBuyList,
+		_PipaBuyList, _RabiolaBuyList, _RabiolaBuyList_Colors, _CarretelBuyList, _CarretelBuyList_04, _CarretelBuyList_Estilizado, _CarretelBuyList_Times,
+		_DetalheBuyList_Default, _DetalheBuyList_Time, _DetalheBuyList_Docinhos;
+
+	public Material[] _Papel, _PapelTimes, _PapelColecaoRua, _PapelColecaoHerois, _PapelRandom1, _PapelRandom2, _PapelMosaico, _PapelCores, _PapelNatal, _PapelElemental, _PapelDefault;
+	public Color[] CarretelColors, CarretelColorsDefault, RabiolaColors;
+	public Texture[] MateriaisAtributosLinha;
+
+	// Objetos da cena
+	public Renderer[] _Corpos, PipaRenderer;
+	public GameObject[] PipaRenderer_GameObject, Modelos_Carreteis, Modelos_Carreteis_04, Modelos_Carreteis_Estlizados, Modelos_Carreteis_Times;
+	public Renderer CarretelMaterial;
+	public LineRenderer LineRenderAcess;
+	public Transform Carretel, Locais;
+	public GameObject _Camera;
+	public Vector3 PipaPosition;
+	public Atributos AtributoAcess;
+	public Inventory inventoryAcess;
+	public AudioSource audioSource;
+	public AudioClip[] Clipes;
+
+	// Onde ficam os botoes dos itens
+	public Transform Parent_Pipas, Paises, Parent_Linhas, Parent_ColecaoRua, Parent_Times, parentLinhasInventario, parentPapelInventario,
+		parentPapelInventarioColecaoNatal, parentPapelInventarioColecaoElemental, parentPapelInventarioColecaoMosaico, parentPapelInventarioColecaoRandom1,
+		parentPapelInventarioColecaoRandom2, parentPapelInventarioColecaoCores, parentPapelInventarioColecaoHerois, parentPapelInventarioColecaoRua,
+		parent_Detalhes, parent_Detalhes_Times, parent_Detalhes_Docinhos;
+
+	public int Dinheiro, Ouro, type, LoadCorpo, LoadLinha, IsDefault, IsDefaultLinha, IsDefaultCarretel, CurrentLinha, CurrentAtributoLinha, CurrentPipa,
+		CurrentRabiola, CurrentCarretel, CurrentDetalhe, CurrentResolution, showRabiola, Index, index;
+	public int[] CurrentRabiola_Cores, PipasComRabiolas;
+	public string S_Confirmacao, PrimarioOuSecundario;
+	public bool StartGame, Start3D, ComecaJogar, canLookCamera;
+	public static bool addGold;
+
+	void Awake () {
+		Dinheiro = PlayerPrefs.GetInt("Dinheiro");
+		Ouro = PlayerPrefs.GetInt("Ouro");
+		CurrentResolution = PlayerPrefs.GetInt("CurrentResolution");
+
+		// EQUIPAMENTOS
+		CurrentRabiola_Cores = new int[] { PlayerPrefs.GetInt("CorPrimaria"), PlayerPrefs.GetInt("CorSecundaria") };
+		LoadCorpo = PlayerPrefs.GetInt("SaveCorpo");
+		LoadLinha = PlayerPrefs.GetInt("SaveLinhaCorpo");
+		IsDefault = PlayerPrefs.GetInt("IsDefault");
+		IsDefaultLinha = PlayerPrefs.GetInt("IsDefaultLinha");
+		IsDefaultCarretel = PlayerPrefs.GetInt("IsDefaultCarretel");
+		CurrentLinha = PlayerPrefs.GetInt("CurrentLinha");
+		CurrentAtributoLinha = PlayerPrefs.GetInt("CurrentAtributoLinha");
+		CurrentPipa = PlayerPrefs.GetInt("CurrentPipa");
+		CurrentRabiola = PlayerPrefs.GetInt("CurrentRabiola");
+		CurrentDetalhe = PlayerPrefs.GetInt("CurrentDetalhe");
+		showRabiola = PlayerPrefs.GetInt("showRabiola");
+		CurrentCarretel = PlayerPrefs.GetInt("CurrentCarretel");
+
+		// ITENS COMPRADOS
+		_PapelBuyList = LoadBuyList("PapelPipa", MakeButtonBuy);
+		_PapelBuyListTimes = LoadBuyList("PapelPipaTimes", MakeButtonBuyTimes);
+		_PapelBuyListColecaoRua = LoadBuyList("PapelPipaColecaoRua", MakeButtonBuyColecaoRua);
+		_PapelBuyListColecaoHerois = LoadBuyList("PapelPipaColecaoHerois", MakeButtonBuyColecaoHerois);
+		_PapelBuyListColecaoRandom1 = LoadBuyList("PapelPipaColecaoRandom1", MakeButtonBuyColecaoRandom1);
+		_PapelBuyListColecaoRandom2 = LoadBuyList("PapelPipaColecaoRandom2", MakeButtonBuyColecaoRandom2);
+		_PapelBuyListColecaoMosaico = LoadBuyList("_PapelBuyListColecaoMosaico", MakeButtonBuyMosaico);
+		_PapelBuyListColecaoCores = LoadBuyList("PapelPipaColecaoCores", MakeButtonBuyColecaoCores);
+		_PapelBuyListColecaoNatal = LoadBuyList("PapelPipaColecaoNatal", MakeButtonBuyNatal);
+		_PapelBuyListColecaoElemental = LoadBuyList("PapelPipaColecaoElemental", MakeButtonBuyElemental);
+		_LinhaBuyList = LoadBuyList("Linha", MakeButtonLinhas);
+		_LinhaAtributosBuyList = LoadBuyList("Linha_Atributo", MakeButtonLinhas_Atributos);
+		_PipaBuyList = LoadBuyList("Pipa", MakeButtonPipas);
+		_RabiolaBuyList = LoadBuyList("Rabiola", MakeButtonRabiolas);
+		_RabiolaBuyList_Colors = LoadBuyList("Rabiola_Color", MakeButtonRabiolas_Colors);
+		_CarretelBuyList = LoadBuyList("Carretel", MakeButtonCarreteis_6);
+		_CarretelBuyList_04 = LoadBuyList("Carretel_04", MakeButtonCarreteis_4);
+		_CarretelBuyList_Estilizado = LoadBuyList("Carretel_Estilizado", MakeButtonCarreteis_Estilizados);
+		_CarretelBuyList_Times = LoadBuyList("Carretel_Time", MakeButtonCarreteis_Times);
+		_DetalheBuyList_Default = LoadBuyList("_DetalheBuyList_Default", MakeButtonDetalhes);
+		_DetalheBuyList_Time = LoadBuyList("_DetalheBuyList_Time", MakeButtonDetalhesTimes);
+		_DetalheBuyList_Docinhos = LoadBuyList("_DetalheBuyList_Docinhos", MakeButtonDetalhesDocinhos);
+	}
+
+	void Start () {
+		if (Application.loadedLevelName == "Loja") {
+			MakeBuyButton();
+			MakeBuyButtonPipas();
+			MakeBuyLinha();
+			MakeBuyButtonColecaoRua();
+			MakeBuyButtonTimes();
+			MakeColecao_Papel_Natal(1);
+			MakeColecao_Papel_Elemental(1);
+			MakeColecao_Papel_Mosaico(1);
+			MakeColecao_Papel_Random1(1);
+			MakeColecao_Papel_Random2(1);
+			MakeColecao_Papel_Cores(1);
+			MakeColecao_Papel_Heroi(1);
+			MakeColecao_Detalhe_Default(1);
+			MakeColecao_Detalhe_Doces(1);
+			MakeColecao_Detalhe_Times(1);
+		} else if (Application.loadedLevelName == "Inventario") {
+			MakeInventoryButton();
+			MakeInventoryButtonDefault();
+			MakeInventoryButtonDefaultLINHAS();
+			MakeInventoryButtonLinha();
+			MakeInventoryButtonTimes();
+			MakeInventoryButtonColecaoRua();
+			MakeColecao_Papel_Natal(0);
+			MakeColecao_Papel_Elemental(0);
+			MakeColecao_Papel_Mosaico(0);
+			MakeColecao_Papel_Random1(0);
+			MakeColecao_Papel_Random2(0);
+			MakeColecao_Papel_Cores(0);
+			MakeColecao_Papel_Heroi(0);
+			MakeColecao_Detalhe_Default(0);
+			MakeColecao_Detalhe_Doces(0);
+			MakeColecao_Detalhe_Times(0);
+		}
+	}
+
+	int[] LoadBuyList(string key, BuyPipa[] catalogo) {
+		int[] comprados = new int[catalogo.Length];
+		for (int i = 0; i < comprados.Length; i++) {
+			comprados[i] = PlayerPrefs.GetInt(key + i);
+		}
+		return comprados;
+	}
 	
 	
 	

@@ -183,10 +183,12 @@ public class NewScriptFases : MonoBehaviour {
 		PlayerPrefs.SetInt("Tempo", CampeonatoCorte_Config[ID].TempoMax);
 		PlayerPrefs.SetInt("QuantidadeDePipas", CampeonatoCorte_Config[ID].QuantidadeDePipas);
 		PlayerPrefs.SetInt("GameMode", CampeonatoCorte_Config[ID].GameMode);
+		PlayerPrefs.SetInt("Dificuldade", CampeonatoCorte_Config[ID].Dificuldade);
+		PlayerPrefs.SetInt("TeraTempo", (int)CampeonatoCorte_Config[ID]._TeraTempo);
 		PlayerPrefs.SetString("NomeDaFase", CampeonatoCorte_Config[ID].FaseLoadName);
 		
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
-		PlayerPrefs.SetInt("Sky",CampeonatoCorte_Config[0].SkyID);
+		PlayerPrefs.SetInt("Sky",CampeonatoCorte_Config[ID].SkyID);
 		Application.LoadLevel(CampeonatoCorte_Config[ID].FaseLoadName);
 	}
 	
@@ -198,10 +200,12 @@ public class NewScriptFases : MonoBehaviour {
 		PlayerPrefs.SetInt("Tempo", CampeonatoBrasil_Config[ID].TempoMax);
 		PlayerPrefs.SetInt("QuantidadeDePipas", CampeonatoBrasil_Config[ID].QuantidadeDePipas);
 		PlayerPrefs.SetInt("GameMode", CampeonatoBrasil_Config[ID].GameMode);
+		PlayerPrefs.SetInt("Dificuldade", CampeonatoBrasil_Config[ID].Dificuldade);
+		PlayerPrefs.SetInt("TeraTempo", (int)CampeonatoBrasil_Config[ID]._TeraTempo);
 		PlayerPrefs.SetString("NomeDaFase", CampeonatoBrasil_Config[ID].FaseLoadName);
 
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
-		PlayerPrefs.SetInt("Sky",CampeonatoBrasil_Config[0].SkyID);
+		PlayerPrefs.SetInt("Sky",CampeonatoBrasil_Config[ID].SkyID);
 		Application.LoadLevel(CampeonatoBrasil_Config[ID].FaseLoadName);
 	}
 	
@@ -304,10 +308,12 @@ public class NewScriptFases : MonoBehaviour {
 		PlayerPrefs.SetInt("Tempo", CampeonatoCorte_Config[ID].TempoMax);
 		PlayerPrefs.SetInt("QuantidadeDePipas", CampeonatoCorte_Config[ID].QuantidadeDePipas);
 		PlayerPrefs.SetInt("GameMode", CampeonatoCorte_Config[ID].GameMode);
+		PlayerPrefs.SetInt("Dificuldade", CampeonatoCorte_Config[ID].Dificuldade);
+		PlayerPrefs.SetInt("TeraTempo", (int)CampeonatoCorte_Config[ID]._TeraTempo);
 		PlayerPrefs.SetString("NomeDaFase", CampeonatoCorte_Config[ID].FaseLoadName);
 		
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
-		PlayerPrefs.SetInt("Sky",CampeonatoCorte_Config[0].SkyID);
+		PlayerPrefs.SetInt("Sky",CampeonatoCorte_Config[ID].SkyID);
 		Application.LoadLevel(CampeonatoCorte_Config[ID].FaseLoadName);
 	}
 	

@@ -6,6 +6,7 @@ public class VideoListenerImplementation : StartApp.StartAppWrapper.VideoListene
     public void onVideoCompleted()
     {
         // called after a video has finished playing
+        GameManager.addGold = true;
     }
 
 }

@@ -1,0 +1,10 @@
+public enum PipaMovement
+{
+	Idle,
+	Waiting,
+	JustIdle,
+	Fly,
+	Fly_Direita,
+	Fly_Retao_Direita,
+	Fly_Retao_Esquerda,
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PipaScript : MonoBehaviour {
+
+	public Animator myAnimator;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ScriptFases : MonoBehaviour {
+
+	public void LoadSceneFestival()
+	{
+		Application.LoadLevel("Festival");
+	}
+}

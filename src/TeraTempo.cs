@@ -1,0 +1,5 @@
+public enum TeraTempo
+{
+	Sim,
+	Nao,
+}

@@ -1,0 +1,28 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Starts a scene of the example from a clean engine, as `dotnet run --project example -- <Scene>` does.
+static class Play
+{
+	public static StringWriter Output;
+
+	public static Host Start(string scene, params (string key, int value)[] prefs)
+	{
+		Engine.Reset();
+		Scenes.Register();
+		Random.InitState(7);
+		foreach (var p in prefs) PlayerPrefs.SetInt(p.key, p.value);
+		Output = new StringWriter();
+		Host host = new Host(Output);
+		Assert.True(host.Load(scene));
+		return host;
+	}
+
+	public static T Find<T>(string name) where T : class
+	{
+		return GameObject.Find(name).GetComponent<T>();
+	}
+}
