@@ -55,11 +55,14 @@ public class Host
 	void Click(string[] words)
 	{
 		if (words.Length < 2) { output.WriteLine("usage: click <object> [n]"); return; }
-		int n = words.Length > 2 ? int.Parse(words[2]) : 1;
-		GameObject go = Find(words[1], n);
+		string name = string.Join(" ", words, 1, words.Length - 1);
+		int n = 1, space = name.LastIndexOf(' ');
+		if (space > 0 && int.TryParse(name.Substring(space + 1), out n)) name = name.Substring(0, space);
+		else n = 1;
+		GameObject go = Find(name, n);
 		Button button = go == null ? null : go.GetComponent<Button>();
-		if (button == null) output.WriteLine("no button: " + words[1] + " " + n);
-		else if (!button.interactable) output.WriteLine("not interactable: " + words[1]);
+		if (button == null) output.WriteLine("no button: " + name + " " + n);
+		else if (!button.interactable) output.WriteLine("not interactable: " + name);
 		else button.onClick.Invoke();
 		Engine.Frame(FrameTime);
 	}
@@ -101,11 +104,13 @@ public class Host
 			if (image != null && image.sprite != null && (go.transform.parent == null || go.transform.parent.GetComponent<InventoryButton>() == null))
 				output.WriteLine("  image " + go.name + ": " + image.sprite.name);
 		}
-		int index = 0;
+		output.WriteLine("  buttons " + string.Join(", ", active.Where(go => go.GetComponent<Button>() != null && go.GetComponent<InventoryButton>() == null)
+			.Select(go => go.name + (go.GetComponent<Button>().interactable ? "" : " (locked)"))));
 		foreach (GameObject go in active.Where(go => go.transform.Cast<Transform>().Any(t => t.GetComponent<InventoryButton>() != null)))
 			output.WriteLine("  items " + go.name + ": " + string.Join(", ", go.transform.Cast<Transform>()
 				.Select(t => t.GetComponent<InventoryButton>()).Where(b => b != null && b.gameObject.activeInHierarchy)
-				.Select(b => "#" + ++index + " " + (b.Y_Item_image.sprite == null ? "?" : b.Y_Item_image.sprite.name))));
+				.Select(b => "#" + (Array.IndexOf(active.Where(g => g.name == b.name).ToArray(), b.gameObject) + 1) + " "
+					+ (b.Y_Item_image.sprite == null ? "?" : b.Y_Item_image.sprite.name))));
 		foreach (GameObject go in active)
 		{
 			Renderer renderer = go.GetComponent<Renderer>();

@@ -73,9 +73,10 @@ public static partial class Scenes
 			if (i != 0) kite.gameObject.SetActive(false);
 			return body;
 		});
-		gm.PipaRenderer = gm._Corpos;
+		gm.PipaRenderer = loja ? gm._Corpos : new Renderer[0];
 		gm.PipaRenderer_GameObject = new GameObject[3];
 		gm.PipasComRabiolas = new[] { 0, 2 };
+		gm.PrimarioOuSecundario = "Primario";
 
 		Transform reel = Obj("Carretel", null, new Vector3(0, -5, 0)).transform;
 		gm.Carretel = reel;
@@ -84,7 +85,7 @@ public static partial class Scenes
 		gm.CarretelMaterial = Paint(Obj("Linha do carretel", reel), "Linha");
 		gm.LineRenderAcess = Obj("Linha", null).AddComponent<LineRenderer>();
 
-		Inventory inventory = Obj("Inventario", null).AddComponent<Inventory>();
+		Inventory inventory = Obj("Rabiolas", null).AddComponent<Inventory>();
 		gm.inventoryAcess = inventory;
 		inventory.rabiolaSprite = new[] { Sprite("Rabiola Simples"), Sprite("Rabiola Colorida") };
 		inventory.detalheSprite = new[] { Sprite("Detalhe Estrela"), Sprite("Detalhe Lua") };

@@ -7,15 +7,24 @@ using Xunit;
 // Starts a scene of the example from a clean engine, as `dotnet run --project example -- <Scene>` does.
 static class Play
 {
-	public static StringWriter Output;
+	public static StringWriter Output, Log;
 
 	public static Host Start(string scene, params (string key, int value)[] prefs)
 	{
+		return Start(scene, null, prefs);
+	}
+
+	// With a file, PlayerPrefs are kept in it as the example keeps them from one run to the next.
+	public static Host Start(string scene, string file, params (string key, int value)[] prefs)
+	{
 		Engine.Reset();
+		if (file != null) PlayerPrefs.KeepIn(file);
 		Scenes.Register();
 		Random.InitState(7);
 		foreach (var p in prefs) PlayerPrefs.SetInt(p.key, p.value);
 		Output = new StringWriter();
+		Log = new StringWriter();
+		System.Console.SetError(Log);
 		Host host = new Host(Output);
 		Assert.True(host.Load(scene));
 		return host;

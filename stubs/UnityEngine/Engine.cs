@@ -34,7 +34,7 @@ namespace UnityEngine
 			Application.internetReachability = NetworkReachability.NotReachable;
 			Time.timeScale = 1;
 			Time.deltaTime = 0;
-			PlayerPrefs.DeleteAll();
+			PlayerPrefs.Forget();
 			Input.Clear();
 		}
 
@@ -190,8 +190,10 @@ namespace UnityEngine
 				Type t = f.FieldType;
 				if (t.IsArray) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(t));
+#pragma warning disable SYSLIB0050
 				else if (t.IsClass && t.IsSerializable && !typeof(Object).IsAssignableFrom(t) && t != typeof(string) && !typeof(Delegate).IsAssignableFrom(t))
 					f.SetValue(c, Activator.CreateInstance(t, true));
+#pragma warning restore SYSLIB0050
 			}
 		}
 
@@ -323,6 +325,8 @@ namespace UnityEngine
 
 		// Host side: every saved key, and a file that keeps them from one run to the next.
 		public static IEnumerable<KeyValuePair<string, object>> All { get { return values.ToArray(); } }
+
+		internal static void Forget() { file = null; values.Clear(); }
 
 		public static void KeepIn(string path)
 		{
