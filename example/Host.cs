@@ -57,8 +57,8 @@ public class Host
 		if (words.Length < 2) { output.WriteLine("usage: click <object> [n]"); return; }
 		string name = string.Join(" ", words, 1, words.Length - 1);
 		int n = 1, space = name.LastIndexOf(' ');
-		if (space > 0 && int.TryParse(name.Substring(space + 1), out n)) name = name.Substring(0, space);
-		else n = 1;
+		if (Find(name, 1) != null || space < 0 || !int.TryParse(name.Substring(space + 1), out n)) n = 1;
+		else name = name.Substring(0, space);
 		GameObject go = Find(name, n);
 		Button button = go == null ? null : go.GetComponent<Button>();
 		if (button == null) output.WriteLine("no button: " + name + " " + n);
