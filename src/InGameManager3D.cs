@@ -67,6 +67,7 @@ public class InGameManager3D : MonoBehaviour {
 		RecordCorte3D = PlayerPrefs.GetInt("RecordCorte3D");
 		RecordAparou3D = PlayerPrefs.GetInt("RecordAparou3D");
 		Timer = 30;
+		DinheiroObtido = 0;
 
 		VaiTerTempo = PlayerPrefs.GetInt("VaiTerTempo");
 
@@ -199,7 +200,7 @@ public class InGameManager3D : MonoBehaviour {
 
 		if(MandaOutro)
 		{
-			lowerDistance = distance[0];
+			lowerDistance = Mathf.Infinity;
 
 			for(int i = 0; i < LocaisPossivels.Length; i++)
 			{

@@ -33,7 +33,7 @@ namespace UnityEngine
 			Application.quitted = false;
 			Application.internetReachability = NetworkReachability.NotReachable;
 			Time.timeScale = 1;
-			Time.deltaTime = 0;
+			Time.frameTime = 0;
 			PlayerPrefs.Forget();
 			Input.Clear();
 		}
@@ -64,7 +64,7 @@ namespace UnityEngine
 		// One frame of length dt: Start, FixedUpdate and physics, Update, coroutines, LateUpdate.
 		public static void Frame(float dt)
 		{
-			Time.deltaTime = dt * Time.timeScale;
+			Time.frameTime = dt;
 			frameRunning = true;
 			try
 			{
@@ -271,7 +271,8 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float deltaTime { get; internal set; }
+		internal static float frameTime;
+		public static float deltaTime { get { return frameTime * timeScale; } }
 		public static float timeScale = 1;
 	}
 
