@@ -38,6 +38,34 @@ public static partial class Scenes
 		return holder;
 	}
 
+	// The player's kite, as the GameManager sees it: PipaAtual -> Armacao i -> Corpo, LinhaLocal, GameObject
+	static GameObject PlayerKite(GameManager gm, Vector3 position, Quaternion rotation)
+	{
+		GameObject player = Obj("PipaAtual", null, position, typeof(Animator), typeof(Rigidbody));
+		player.transform.rotation = rotation;
+		gm._Corpos = Many(3, i => {
+			Transform armacao = Obj("Armacao " + i, player.transform).transform;
+			Obj("LinhaLocal", armacao, position);
+			Obj("GameObject", armacao, position + Vector3.down);
+			if (i != 0) armacao.gameObject.SetActive(false);
+			return Paint(Obj("Corpo", armacao, position), "Papel Azul");
+		});
+		return player;
+	}
+
+	// The player's line from the reel to PipaAtual, with the collider that other lines cross.
+	static GameObject PlayerLine(GameManager gm, Transform reel, float correcao)
+	{
+		GameObject line = Obj("ColliderPlayer", null, typeof(LineRenderer));
+		AttachLineRenderer attach = line.AddComponent<AttachLineRenderer>();
+		attach.start = reel;
+		attach.Correcao = correcao;
+		attach.LineWidth = 1;
+		gm.LineRenderAcess = line.GetComponent<LineRenderer>();
+		gm.Carretel = reel;
+		return line;
+	}
+
 	static void Festival3D()
 	{
 		Transform canvas = Obj("Canvas", null, typeof(RectTransform)).transform;
@@ -49,25 +77,12 @@ public static partial class Scenes
 		gm.audioSource = gm.gameObject.AddComponent<AudioSource>();
 		gm.Clipes = Clips(13);
 		gm._Camera = camera.gameObject;
-		gm.Carretel = reel;
 
-		// A pipa do jogador: PipaAtual -> Armacao -> Corpo, LinhaLocal, GameObject; a rabiola abaixo dela
-		GameObject player = Obj("PipaAtual", null, PlayerKite3D, typeof(Animator));
-		Rigidbody rb = player.AddComponent<Rigidbody>();
+		GameObject player = PlayerKite(gm, PlayerKite3D, Quaternion.identity);
+		Rigidbody rb = player.GetComponent<Rigidbody>();
 		rb.isKinematic = true;
 		rb.useGravity = false;
-		gm._Corpos = Many(3, i => {
-			Transform armacao = Obj("Armacao " + i, player.transform).transform;
-			Obj("LinhaLocal", armacao, PlayerKite3D);
-			Obj("GameObject", armacao, PlayerKite3D + Vector3.down);
-			if (i != 0) armacao.gameObject.SetActive(false);
-			return Paint(Obj("Corpo", armacao, PlayerKite3D), "Papel Azul");
-		});
-		GameObject playerLine = Obj("ColliderPlayer", null, typeof(LineRenderer));
-		AttachLineRenderer attach = playerLine.AddComponent<AttachLineRenderer>();
-		attach.start = reel;
-		attach.Correcao = 2;
-		gm.LineRenderAcess = playerLine.GetComponent<LineRenderer>();
+		GameObject playerLine = PlayerLine(gm, reel, 2);
 		reel.gameObject.AddComponent<Carretel>().Pipa = player.transform;
 
 		InGameManager3D manager = Obj("InGameManager", null).AddComponent<InGameManager3D>();

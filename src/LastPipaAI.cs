@@ -529,7 +529,7 @@ public class LastPipaAI : MonoBehaviour {
 				transform.position = Vector3.MoveTowards(transform.position, PontoEsquerdo.transform.position,Speed);
 				transform.parent.FindChild("Rabiola 2").transform.position = Vector3.MoveTowards(transform.position, PontoEsquerdo.transform.position,Speed);
 				
-				if((transform.position - PontoDireito.transform.position).magnitude <= 2)
+				if((transform.position - PontoEsquerdo.transform.position).magnitude <= 2)
 				{
 					JaComecou = true;
 				}
@@ -540,7 +540,7 @@ public class LastPipaAI : MonoBehaviour {
 				transform.parent.FindChild("Rabiola 2").transform.position = Vector3.MoveTowards(transform.position, PontoDireito.transform.position,Speed);
 
 				
-				if((transform.position - PontoEsquerdo.transform.position).magnitude <= 1)
+				if((transform.position - PontoDireito.transform.position).magnitude <= 1)
 				{
 					JaComecou = true;
 				}

@@ -81,7 +81,7 @@ namespace UnityEngine
 					if (go.activeInHierarchy)
 						foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour>().ToArray())
 							foreach (Coroutine co in b.coroutines.ToArray())
-								if (go.activeInHierarchy) co.Step(b, Time.deltaTime);
+								if (go.activeInHierarchy) Invoke(() => co.Step(b, Time.deltaTime));
 				foreach (MonoBehaviour b in Running()) Call(b, "LateUpdate");
 			}
 			finally
@@ -108,15 +108,26 @@ namespace UnityEngine
 			b.started = true;
 			MethodInfo m = Method(b.GetType(), "Start");
 			if (m == null) return;
-			if (typeof(IEnumerator).IsAssignableFrom(m.ReturnType)) b.StartCoroutine("Start");
-			else m.Invoke(b, null);
+			if (typeof(IEnumerator).IsAssignableFrom(m.ReturnType)) Invoke(() => b.StartCoroutine("Start"));
+			else Invoke(() => m.Invoke(b, null));
 		}
 
 		static void Call(MonoBehaviour b, string name)
 		{
 			if (!b.enabled || !b.gameObject.activeInHierarchy || !b.started) return;
 			MethodInfo m = Method(b.GetType(), name);
-			if (m != null) m.Invoke(b, null);
+			if (m != null) Invoke(() => m.Invoke(b, null));
+		}
+
+		// As the engine does, an exception in one script is logged and the frame goes on.
+		static void Invoke(Action call)
+		{
+			try { call(); }
+			catch (Exception e)
+			{
+				while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+				Debug.Log(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace);
+			}
 		}
 
 		static readonly Dictionary<Tuple<Type, string>, MethodInfo> methods = new Dictionary<Tuple<Type, string>, MethodInfo>();
@@ -145,7 +156,7 @@ namespace UnityEngine
 			if (b.awoken || !objects.Contains(b.gameObject)) return;
 			b.awoken = true;
 			MethodInfo m = Method(b.GetType(), "Awake");
-			if (m != null) m.Invoke(b, null);
+			if (m != null) Invoke(() => m.Invoke(b, null));
 		}
 
 		static void FlushAwake()
