@@ -93,7 +93,7 @@ namespace UnityEngine
 		public static void SetQualityLevel(int index) { level = index; }
 	}
 
-	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight }
+	public enum ScreenOrientation { Unknown, Portrait, LandscapeLeft }
 
 	public static class Screen
 	{

@@ -47,8 +47,6 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
@@ -88,13 +86,6 @@ namespace UnityEngine
 		{
 			foreach (Component c in components)
 				if (c is T) return c as T;
-			return null;
-		}
-
-		public Component GetComponent(Type type)
-		{
-			foreach (Component c in components)
-				if (type.IsInstanceOfType(c)) return c;
 			return null;
 		}
 
@@ -216,8 +207,6 @@ namespace UnityEngine
 
 		public Transform parent { get { return parentTransform; } set { SetParent(value); } }
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 
 		public void SetParent(Transform newParent) { SetParent(newParent, true); }
 

@@ -31,17 +31,12 @@ namespace UnityEngine.UI
 {
 	using UnityEngine.Events;
 
-	public class Graphic : Behaviour
-	{
-		public Color color = Color.white;
-	}
-
-	public class Text : Graphic
+	public class Text : Behaviour
 	{
 		public string text = "";
 	}
 
-	public class Image : Graphic
+	public class Image : Behaviour
 	{
 		public Sprite sprite;
 	}
