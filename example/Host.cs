@@ -42,7 +42,6 @@ public class Host
 		}
 		catch (Exception e)
 		{
-			if (e is System.Reflection.TargetInvocationException && e.InnerException != null) e = e.InnerException;
 			output.WriteLine(words[0] + " failed: " + e.GetType().Name + ": " + e.Message);
 		}
 	}
