@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
-	public static readonly string[] Names = { "Loja", "Inventario", "Fases", "Festival3D", "Festival" };
+	public static readonly string[] Names = { "Loja", "Inventario", "Fases", "Festival3D", "Festival", "FestivalLastPipaAI" };
 
 	public static void Register()
 	{
@@ -16,6 +16,7 @@ public static partial class Scenes
 		Engine.RegisterScene("Fases", Fases);
 		Engine.RegisterScene("Festival3D", Festival3D);
 		Engine.RegisterScene("Festival", Festival);
+		Engine.RegisterScene("FestivalLastPipaAI", FestivalLastPipaAI);
 	}
 
 	static GameObject Obj(string name, Transform parent, params Type[] components)

@@ -180,6 +180,11 @@ public class Festival3DTests
 		host.Execute("key I");
 		New3DAI newcomer = GameObject.Find("Inimigo(Clone)").Kite();
 		Assert.Equal(new[] { "Local 4", "Local 2", "Local 1", "Local 1A", "Local 2A", "Local 4A" }, newcomer.Alvo.Select(t => t.name));
+		// its DownEnemy3D and DeathEnemy3D stay off, as in the prefab: it roams on and is not hidden
+		Vector3 start = newcomer.transform.position;
+		host.Execute("wait 30");
+		Assert.True(newcomer.enabled && newcomer.gameObject.activeInHierarchy);
+		Assert.True((newcomer.transform.position - start).magnitude > 1);
 	}
 }
 

@@ -1,118 +1,106 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class FestivalTests
 {
-	static T Kite<T>(string holder) where T : MonoBehaviour
+	static T[] Kites<T>() where T : MonoBehaviour
 	{
-		return GameObject.Find(holder).transform.FindChild("Pipa").GetComponent<T>();
+		return Engine.Objects.Select(go => go.GetComponent<T>()).Where(k => k != null && k.gameObject.activeInHierarchy).ToArray();
 	}
 
-	static void Hide(params string[] holders)
+	static Host Round(string scene, string vaiCortar, params (string key, int value)[] prefs)
 	{
-		foreach (string h in holders) GameObject.Find(h).SetActive(false);
+		Host host = Play.Start(scene, prefs);
+		PlayerPrefs.SetString("VaiCortar", vaiCortar);
+		host.Load(scene);
+		host.Execute("click Comecar");
+		return host;
 	}
 
-	// Lays a kite's line from the kite at (x, y) to its reel at (reelX, reelY).
-	static void Lay(Transform kite, float x, float y, float reelX, float reelY)
+	// Runs frames until a kite is cut, for at most the given seconds; the cut kite, or null.
+	static GameObject FirstCut(Host host, float seconds)
 	{
-		kite.position = new Vector3(x, y, 50);
-		kite.parent.FindChild("Carretel").position = new Vector3(reelX, reelY, 50);
+		for (float t = 0; t < seconds && GameObject.Find("Cortado") == null; t += Host.FrameTime) host.Execute("wait 0.02");
+		return GameObject.Find("Cortado");
+	}
+
+	// The cut kite has stopped and lost its line, and a new enemy of its kind came in; below -95 it is counted and hidden.
+	// Gives how long that took.
+	static float CountedAndHidden<T>(Host host, GameObject cut, string newcomer) where T : MonoBehaviour
+	{
+		host.Execute("wait 0.02");
+		Assert.False(cut.GetComponent<T>().enabled);
+		Assert.False(cut.transform.FindChild("Collider").gameObject.activeSelf);
+		Assert.Equal(1, inGameManager.inGameCount);
+		Assert.NotNull(GameObject.Find(newcomer));
+		float seconds = 0;
+		for (; inGameManager.Morri == 0 && seconds < 30; seconds += Host.FrameTime) host.Execute("wait 0.02");
+		Assert.Equal(1, inGameManager.Morri);
+		Assert.Equal(0, inGameManager.inGameCount);
+		Assert.False(cut.activeInHierarchy);
+		return seconds;
 	}
 
 	[Fact]
 	public void AfterTheStartTheEnemiesComeInFromTheEdgeAndFlyWithinTheView()
 	{
-		Host host = Play.Start("Festival");
-		host.Execute("click Comecar");
-		Assert.True(inGameManager.StartGame);
-		PipaAI pipa = Kite<PipaAI>("Inimigo PipaAI");
-		LastPipaAI last = Kite<LastPipaAI>("Inimigo LastPipaAI");
-		newPipaAI nova = Kite<newPipaAI>("Inimigo newPipaAI");
-		Vector3 novaStart = nova.transform.position;
-		host.Execute("wait 3");
-		Assert.True(pipa.JaComecou && last.JaComecou);
-		for (int i = 0; i < 10; i++)
+		foreach (string scene in new[] { "Festival", "FestivalLastPipaAI" })
 		{
-			host.Execute("wait 0.5");
-			foreach (Transform t in new[] { pipa.transform, last.transform })
-				Assert.InRange(Camera.main.WorldToViewportPoint(t.position).x, 0.049f, 0.951f);
+			Host host = Round(scene, "");
+			Vector3 novaStart = scene == "Festival" ? Kites<newPipaAI>()[0].transform.position : Vector3.zero;
+			host.Execute("wait 15");
+			Assert.All(Kites<PipaAI>().Where(k => k.enabled), k => Assert.True(k.JaComecou));
+			Assert.All(Kites<LastPipaAI>(), k => Assert.True(k.JaComecou));
+			for (int i = 0; i < 30; i++)
+			{
+				host.Execute("wait 0.5");
+				foreach (Transform t in Kites<PipaAI>().Where(k => k.enabled && k.JaComecou).Select(k => k.transform).Concat(Kites<LastPipaAI>().Select(k => k.transform)))
+				{
+					Vector3 view = Camera.main.WorldToViewportPoint(t.position);
+					Assert.InRange(view.x, 0.049f, 0.951f);
+					Assert.InRange(view.y, -0.1f, 1.1f);
+				}
+			}
+			if (scene == "Festival") Assert.True((Kites<newPipaAI>()[0].transform.position - novaStart).magnitude > 5);
+			else Assert.Equal(0, inGameManager.inGameCount);
+			Assert.DoesNotContain("Exception", Play.Log.ToString());
 		}
-		Assert.NotEqual(PipaAI.Acoes.Start, pipa.currentState);
-		Assert.NotEqual(Movimentos.Null, last.current);
-		Assert.True((nova.transform.position - novaStart).magnitude > 5);
 	}
 
 	[Fact]
-	public void AnEnemyWhoseLineCrossesAnothersCutsItAndTheCutKiteFallsAndIsCounted()
+	public void APipaAICutsAnotherWhoseLineItCrossesAndTheCutKiteFallsAndIsCounted()
 	{
-		Host host = Play.Start("Festival");
-		Hide("Inimigo LastPipaAI", "Inimigo newPipaAI", "Inimigo Enemy");
-		inGameManager.PodeInstanciar = true;
-		host.Execute("wait 0.02");
-		Assert.Equal(1, inGameManager.inGameCount);
-		PipaAI cutter = Kite<PipaAI>("Inimigo PipaAI");
-		PipaAI cut = Kite<PipaAI>("Inimigo PipaAI(Clone)");
-		Lay(cut.transform, 30, 0, 10, 0);
-		host.Execute("wait 0.02");
-		Lay(cutter.transform, 20, 10, 20, -40);
-		host.Execute("wait 0.04");
-		Assert.False(cut.enabled);
-		Assert.True(cutter.enabled);
-		Assert.Equal("Cortado", cut.name);
-		Assert.False(cut.transform.FindChild("Collider").gameObject.activeSelf);
-		Assert.Equal(2, inGameManager.inGameCount);
-
-		cutter.enabled = false;
-		float y = cut.transform.position.y;
-		host.Execute("wait 1");
-		Assert.InRange(cut.transform.position.y, y - 6, y - 5);
-		cut.transform.position = new Vector3(30, -94.95f, 50);
-		host.Execute("wait 0.04");
-		Assert.Equal(1, inGameManager.Morri);
-		Assert.Equal(1, inGameManager.inGameCount);
-		Assert.False(cut.transform.parent.gameObject.activeSelf);
-	}
-
-	static bool LastPipaAICuts(string vaiCortar, int gameMode)
-	{
-		Host host = Play.Start("Festival", ("GameMode", gameMode));
-		PlayerPrefs.SetString("VaiCortar", vaiCortar);
-		host.Load("Festival");
-		Hide("Inimigo PipaAI", "Inimigo newPipaAI", "Inimigo Enemy");
-		GameObject other = (GameObject)Object.Instantiate(GameObject.Find("Inimigo LastPipaAI"));
-		LastPipaAI cutter = Kite<LastPipaAI>("Inimigo LastPipaAI");
-		LastPipaAI cut = other.transform.FindChild("Pipa").GetComponent<LastPipaAI>();
-		Lay(cut.transform, 30, 0, 10, 0);
-		host.Execute("wait 0.02");
-		for (int i = 0; i < 8 && cut.enabled && cutter.enabled; i++)
-		{
-			Lay(cutter.transform, 20, 10, 20, -40);
-			host.Execute("wait 0.02");
-		}
-		host.Execute("wait 0.02");
-		return !cut.enabled || !cutter.enabled;
+		Host host = Round("Festival", "");
+		GameObject cut = FirstCut(host, 60);
+		Assert.NotNull(cut);
+		CountedAndHidden<PipaAI>(host, cut, "Inimigo PipaAI(Clone)");
+		Assert.DoesNotContain("Exception", Play.Log.ToString());
 	}
 
 	[Fact]
-	public void LastPipaAICutsOnlyInGameModeZeroWhenItIsToCut()
+	public void LastPipaAIsCutEachOtherOnlyInGameModeZeroWhenItIsToCut()
 	{
-		Assert.True(LastPipaAICuts("Sim", 0));
-		Assert.Equal(1, inGameManager.inGameCount);
-		Assert.NotNull(GameObject.Find("Cortado"));
-		Assert.False(LastPipaAICuts("Nao", 0));
-		Assert.False(LastPipaAICuts("Sim", 1));
+		Host host = Round("FestivalLastPipaAI", "Sim", ("GameMode", 0));
+		GameObject cut = FirstCut(host, 70);
+		Assert.NotNull(cut);
+		Assert.Equal("Aparar", cut.tag);
+		// nobody catches it: it falls nearly straight down, at 5.5 a second
+		Vector3 from = cut.transform.position;
+		Assert.InRange(CountedAndHidden<LastPipaAI>(host, cut, "Inimigo LastPipaAI(Clone)"), (from.y + 95) / 5.5f - 1, (from.y + 95) / 5.5f + 1);
+		Assert.InRange(cut.transform.position.x, from.x - 5, from.x + 5);
+
+		Assert.Null(FirstCut(Round("FestivalLastPipaAI", "Nao", ("GameMode", 0)), 70));
+		Assert.Null(FirstCut(Round("FestivalLastPipaAI", "Sim", ("GameMode", 1)), 70));
 	}
 
 	[Fact]
 	public void AnAttackingEnemyCutsThePlayersLineAndTheRoundIsLost()
 	{
-		Host host = Play.Start("Festival", ("TeraTempo", 1));
-		Hide("Inimigo PipaAI", "Inimigo LastPipaAI", "Inimigo newPipaAI");
-		host.Execute("click Comecar");
+		Host host = Round("Festival", "", ("TeraTempo", 1));
 		for (int i = 0; i < 40 && !inGameManager.iLoseGame; i++) host.Execute("wait 0.25");
 		Assert.True(inGameManager.iLoseGame);
-		Assert.True(Kite<Enemy>("Inimigo Enemy").StartAtaque);
+		Assert.True(Kites<Enemy>()[0].StartAtaque);
 		GameObject player = GameObject.Find("PipaAtual");
 		Assert.False(player.GetComponent<PipaScript>().enabled);
 		Assert.False(player.GetComponent<Animator>().GetBool("IsFly"));
@@ -124,11 +112,9 @@ public class FestivalTests
 	[Fact]
 	public void WithoutTimeTheEnemyNeverAttacks()
 	{
-		Host host = Play.Start("Festival", ("TeraTempo", 0));
-		Hide("Inimigo PipaAI", "Inimigo LastPipaAI", "Inimigo newPipaAI");
-		host.Execute("click Comecar");
+		Host host = Round("Festival", "", ("TeraTempo", 0));
 		host.Execute("wait 10");
-		Assert.False(Kite<Enemy>("Inimigo Enemy").PodeAtacar);
+		Assert.False(Kites<Enemy>()[0].PodeAtacar);
 		Assert.False(inGameManager.iLoseGame);
 	}
 }

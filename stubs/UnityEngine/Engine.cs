@@ -250,6 +250,7 @@ namespace UnityEngine
 
 		static void CopyFields(Component from, Component to, Dictionary<object, object> map)
 		{
+			if (from is Behaviour) ((Behaviour)to).enabled = ((Behaviour)from).enabled;
 			for (Type t = from.GetType(); t != typeof(Component) && t != typeof(MonoBehaviour); t = t.BaseType)
 			{
 				bool engineType = t.Assembly == typeof(Engine).Assembly;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's physics: box and capsule colliders hit by Physics.Raycast, and a Rigidbody that falls by gravity.
+// Stand-in for Unity's physics: box and capsule colliders hit by Physics.Raycast, and a Rigidbody that falls by gravity and turns by torque.
 // No collision response.
 using System;
 using System.Linq;
@@ -51,7 +51,7 @@ namespace UnityEngine
 			Vector3 axis = direction == 0 ? Vector3.right : direction == 2 ? Vector3.forward : Vector3.up;
 			float half = Math.Max(0, height / 2 - radius);
 			Vector3 a = center - axis * half, b = center + axis * half;
-			if (Distance(o, a, b) <= radius) return null;
+			if (Distance(o, a, b) <= radius + 1e-3f) return null; // an origin on the surface counts as inside
 			float? best = Sphere(o, d, a);
 			best = Min(best, Sphere(o, d, b));
 			// the side: a cylinder around the axis between a and b
@@ -144,16 +144,22 @@ namespace UnityEngine
 		public Vector3 angularVelocity;
 		public bool useGravity = true;
 		public bool isKinematic;
+		const float maxAngularVelocity = 7;
+		Vector3 torque;
 
 		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 		public void MoveRotation(Quaternion rot) { transform.rotation = rot; }
-		public void AddTorque(Vector3 torque) { angularVelocity += torque; }
+		public void AddTorque(Vector3 torque) { this.torque += torque; }
 
 		internal void Step(float dt)
 		{
 			if (isKinematic) return;
 			if (useGravity) velocity += Vector3.down * 9.81f * dt;
 			transform.position += velocity * dt;
+			// the torque added since the last step turns the body over this step, up to the top spin
+			angularVelocity += torque * dt;
+			torque = Vector3.zero;
+			if (angularVelocity.magnitude > maxAngularVelocity) angularVelocity = angularVelocity.normalized * maxAngularVelocity;
 			if (angularVelocity.magnitude > 0)
 				transform.rotation = Quaternion.AngleAxis(angularVelocity.magnitude * Mathf.Rad2Deg * dt, angularVelocity) * transform.rotation;
 		}
