@@ -91,6 +91,8 @@ public class Host
 		for (int i = 0; i < Math.Round(seconds / FrameTime) && !Application.quitted; i++) Engine.Frame(FrameTime);
 	}
 
+	static string Path(Transform t) { return t.parent == null ? t.name : Path(t.parent) + "/" + t.name; }
+
 	public void Show()
 	{
 		output.WriteLine("scene " + Application.loadedLevelName);
@@ -113,7 +115,9 @@ public class Host
 		foreach (GameObject go in active)
 		{
 			Renderer renderer = go.GetComponent<Renderer>();
-			if (renderer != null && renderer.material != null) output.WriteLine("  paint " + go.name + ": " + renderer.material.name + " " + renderer.material.color);
+			SpriteRenderer sprite = renderer as SpriteRenderer;
+			if (renderer != null && renderer.material != null) output.WriteLine("  paint " + Path(go.transform) + ": " + renderer.material.name + " " + renderer.material.color);
+			if (sprite != null && sprite.sprite != null) output.WriteLine("  sprite " + Path(go.transform) + ": " + sprite.sprite.name + " " + sprite.color);
 			MonoBehaviour[] kite = new MonoBehaviour[] { go.GetComponent<ControlCamera>(), go.GetComponent<New3DAI>(), go.GetComponent<PipaAI>(),
 				go.GetComponent<LastPipaAI>(), go.GetComponent<newPipaAI>(), go.GetComponent<Enemy>(), go.GetComponent<PipaScript>() }.Where(b => b != null).ToArray();
 			if (kite.Length > 0)

@@ -32,7 +32,7 @@ public static partial class Scenes
 		gm.MakeButtonLinhas = new[] { Item(gm, "Linha Vermelha", "00-02", 80, 1), Item(gm, "Linha Preta", "01-02", 120, 2) };
 		gm.MakeButtonLinhas[0].ResistenciaLinha = 3; gm.MakeButtonLinhas[0].GrossuraLinha = 1;
 		gm.MakeButtonLinhas[1].ResistenciaLinha = 5; gm.MakeButtonLinhas[1].GrossuraLinha = 2;
-		gm.MakeButtonPipas = new[] { Item(gm, "Pipa Raia", "00-03", 0, 0), Item(gm, "Pipa Arraia", "01-03", 200, 4), Item(gm, "Pipa Capucheta", "02-03", 250, 4) };
+		gm.MakeButtonPipas = new[] { Item(gm, "Pipa Raia", "00-03", 0, 0), Item(gm, "Pipa Arraia", "01x03", 200, 4), Item(gm, "Pipa Capucheta", "02x03", 250, 4) };
 		gm.MakeButtonPipas[1].Peso_Armacao = 3; gm.MakeButtonPipas[1].Aceleracao = 7; gm.MakeButtonPipas[1].RabiolaObrigatoria = true;
 		gm.MakeButtonRabiolas = new[] { Item(gm, "Rabiola Simples", "00-04", 40, 1), Item(gm, "Rabiola Colorida", "01-04", 60, 1) };
 		gm.MakeButtonRabiolas[1].ID = 1; gm.MakeButtonRabiolas[1].PesoRabiola = 0.5f; gm.MakeButtonRabiolas[1].ResistenciaRabiola = 2;
@@ -61,27 +61,29 @@ public static partial class Scenes
 		gm.RabiolaColors = new[] { new Color(1, 1, 0), new Color(0, 0, 1) };
 		gm.MateriaisAtributosLinha = new[] { new Texture { name = "Cerol Fino" }, new Texture { name = "Cerol Grosso" } };
 
-		// Pipas de vitrine: Pipa -> Armacao -> Corpo (papel), GameObject (ponto da rabiola), LinhaLocal
+		// Pipas de vitrine: Pipa -> Armacao -> Corpo (papel), GameObject (ponto da rabiola), LinhaLocal; a Raia e so papel,
+		// as outras tem armacao de modelo. No inventario a pipa inteira aparece ou some; na loja, o modelo (pipas "x": PipaRenderer_GameObject).
 		gm.PipaPosition = new Vector3(0, 2, 0);
 		gm._Corpos = Many(3, i => {
-			Transform kite = Obj("Pipa " + i, null, i == 0 ? gm.PipaPosition : new Vector3(0, 0, -30)).transform;
+			Transform kite = Obj("Pipa " + i, null, i == 0 || loja ? gm.PipaPosition : new Vector3(0, 0, -30)).transform;
 			Transform armacao = Obj("Armacao", kite).transform;
+			if (i != 0) Paint(armacao.gameObject, gm.MakeButtonPipas[i].Name);
 			Renderer body = Paint(Obj("Corpo", armacao), "Papel Branco");
 			Paint(Obj("CorpoAlternativo", body.transform), "Papel Branco");
 			Obj("GameObject", armacao, new Vector3(0, -1, 0) + kite.position).AddComponent<Rigidbody>().isKinematic = true;
 			Obj("LinhaLocal", armacao, new Vector3(0, 1, 0) + kite.position);
-			if (i != 0) kite.gameObject.SetActive(false);
+			if (i != 0) (loja ? armacao : kite).gameObject.SetActive(false);
 			return body;
 		});
 		gm.PipaRenderer = loja ? gm._Corpos : new Renderer[0];
-		gm.PipaRenderer_GameObject = new GameObject[3];
+		gm.PipaRenderer_GameObject = loja ? new[] { null, gm._Corpos[1].transform.parent.gameObject, gm._Corpos[2].transform.parent.gameObject } : new GameObject[0];
 		gm.PipasComRabiolas = new[] { 0, 2 };
 		gm.PrimarioOuSecundario = "Primario";
 
 		Transform reel = Obj("Carretel", null, new Vector3(0, -5, 0)).transform;
 		gm.Carretel = reel;
-		gm.Modelos_Carreteis = new[] { Obj("Carretel Madeira", reel), Inactive(Obj("Carretel Aluminio", reel)) };
-		gm.Modelos_Carreteis_04 = new[] { Inactive(Obj("Carretel Quatro", reel)) };
+		gm.Modelos_Carreteis = new[] { Paint(Obj("Carretel Madeira", reel), "Madeira").gameObject, Inactive(Paint(Obj("Carretel Aluminio", reel), "Aluminio").gameObject) };
+		gm.Modelos_Carreteis_04 = new[] { Inactive(Paint(Obj("Carretel Quatro", reel), "Quatro").gameObject) };
 		gm.CarretelMaterial = Paint(Obj("Linha do carretel", reel), "Linha");
 		gm.LineRenderAcess = Obj("Linha", null).AddComponent<LineRenderer>();
 
@@ -89,15 +91,11 @@ public static partial class Scenes
 		gm.inventoryAcess = inventory;
 		inventory.rabiolaSprite = new[] { Sprite("Rabiola Simples"), Sprite("Rabiola Colorida") };
 		inventory.detalheSprite = new[] { Sprite("Detalhe Estrela"), Sprite("Detalhe Lua") };
-		inventory.Rabiola = Many(2, i => {
-			GameObject tail = Obj("Rabiola " + i, null, gm.PipaPosition);
-			Transform rabiola1 = Obj("Rabiola1", Obj("Rabiola", tail.transform).transform, typeof(HingeJoint)).transform;
-			Obj("1", rabiola1, typeof(SpriteRenderer));
-			Obj("2", rabiola1, typeof(SpriteRenderer));
-			if (i != 0) tail.SetActive(false);
-			return tail;
-		});
-		inventory.localRabiola = TailRenderers(inventory.Rabiola);
+		// A pipa tem uma so rabiola: cada tipo muda so os sprites dela (localRabiola)
+		GameObject tail = Obj("Rabiola", null, gm.PipaPosition);
+		Transform rabiola1 = Obj("Rabiola1", Obj("Rabiola", tail.transform).transform, typeof(HingeJoint)).transform;
+		inventory.localRabiola = new[] { Obj("1", rabiola1, typeof(SpriteRenderer)).GetComponent<SpriteRenderer>(), Obj("2", rabiola1, typeof(SpriteRenderer)).GetComponent<SpriteRenderer>() };
+		inventory.Rabiola = Many(inventory.rabiolaSprite.Length, i => tail);
 		inventory.localDetalhe = System.Array.ConvertAll(gm._Corpos, c => Obj("Detalhe", c.transform, typeof(SpriteRenderer)).GetComponent<SpriteRenderer>());
 
 		Atributos atributos = Obj("Atributos", canvas, typeof(RectTransform)).AddComponent<Atributos>();
@@ -188,14 +186,5 @@ public static partial class Scenes
 		Press("Paisagem", canvas, () => gm.Orientation(1));
 		Press("Retrato", canvas, () => gm.Orientation(2));
 		Press("Sair", canvas, gm.QuitGame);
-	}
-
-	static SpriteRenderer[] TailRenderers(GameObject[] tails)
-	{
-		var renderers = new System.Collections.Generic.List<SpriteRenderer>();
-		foreach (GameObject tail in tails)
-			foreach (Transform part in tail.transform.FindChild("Rabiola").FindChild("Rabiola1"))
-				renderers.Add(part.GetComponent<SpriteRenderer>());
-		return renderers.ToArray();
 	}
 }

@@ -134,6 +134,33 @@ public partial class GameManager : MonoBehaviour {
 			MakeColecao_Detalhe_Default(0);
 			MakeColecao_Detalhe_Doces(0);
 			MakeColecao_Detalhe_Times(0);
+			if (PlayerPrefs.HasKey("SaveCorpo")) {
+				VestirPipaSalva();
+			}
+		}
+	}
+
+	// Veste a pipa com o equipamento que SaveInfo salvou, pelos codigos dos botoes do inventario
+	void VestirPipaSalva () {
+		if (IsDefault == 1) {
+			Default(LoadCorpo);
+		} else {
+			BuyPapel(LoadCorpo.ToString("00") + "-" + (IsDefault == 0 ? 0 : IsDefault - 1) + "1");
+		}
+		if (LoadLinha == 1) {
+			BuyPapel(CurrentLinha.ToString("00") + "-02");
+		} else {
+			Default(16); // a linha padrao
+		}
+		BuyPapel(CurrentAtributoLinha.ToString("00") + "-06");
+		BuyPapel(CurrentPipa.ToString("00") + "-03");
+		BuyPapel(CurrentCarretel.ToString("00") + "-" + IsDefaultCarretel + "5");
+		ChangeRabiola(inventoryAcess.CurrentSprite);
+		ChangeColor("Primario", CurrentRabiola_Cores[0]);
+		ChangeColor("Secundaria", CurrentRabiola_Cores[1]);
+		ChangeDetalhe(inventoryAcess.CurrentArray, inventoryAcess.CurrentDetalhe);
+		if (showRabiola == 1) {
+			inventoryAcess.Rabiola[CurrentRabiola].SetActive(false);
 		}
 	}
 

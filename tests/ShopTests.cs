@@ -55,8 +55,31 @@ public class ShopTests
 		Assert.True(gm.Modelos_Carreteis[1].activeSelf && !gm.Modelos_Carreteis[0].activeSelf);
 		Assert.Equal("Cerol Grosso", gm.CarretelMaterial.material.mainTexture.name);
 		Assert.Equal("Detalhe Lua", gm.inventoryAcess.localDetalhe[0].sprite.name);
-		Assert.True(gm.PipaRenderer[1].gameObject.activeSelf && !gm.PipaRenderer[0].gameObject.activeSelf);
+		Assert.Equal(new[] { 1 }, ShownKites());
 		Assert.Equal("4", Text("PriceLocal_Ouro"));
+	}
+
+	// The preview kites a player sees: those with a painted part shown.
+	static int[] ShownKites()
+	{
+		return Enumerable.Range(0, 3).Where(i => Engine.Objects.Any(go => go.activeInHierarchy && go.GetComponent<Renderer>() != null && go.transform.root.name == "Pipa " + i)).ToArray();
+	}
+
+	[Fact]
+	public void ChoosingAKiteInTheShopShowsItAndHidesTheOthersAlsoAfterProximo()
+	{
+		Host host = Play.Start("Loja");
+		Assert.Equal(new[] { 0 }, ShownKites());
+		host.Execute("click Proximo");
+		host.Execute("click Proximo");
+		foreach (int kite in new[] { 2, 1, 0, 2 })
+		{
+			host.Execute("click ItemButton(Clone) " + (kite + 1));
+			Assert.Equal(new[] { kite }, ShownKites());
+		}
+		for (int i = 0; i < 3; i++) host.Execute("click Proximo");
+		host.Execute("click ItemButton(Clone) 2");
+		Assert.Equal(new[] { 1 }, ShownKites());
 	}
 
 	[Fact]
@@ -81,7 +104,7 @@ public class ShopTests
 	public void AnItemBoughtInOneRunIsInTheInventoryOfTheNext()
 	{
 		string file = System.IO.Path.GetTempFileName();
-		Host host = Play.Start("Loja", file, ("Dinheiro", 100), ("Ouro", 5));
+		Host host = Play.Start("Loja", file, ("Dinheiro", 100), ("Ouro", 5), ("Linha1", 1));
 		host.Execute("click ItemButton(Clone) 1");
 		host.Execute("click Comprar");
 		host.Execute("click ItemButton(Clone) 4");
@@ -89,6 +112,20 @@ public class ShopTests
 
 		host = Play.Start("Inventario", file);
 		Assert.Equal("  items Papeis comprados: #1 Papel Azul, #2 Papel Branco, #3 Papel Jornal, #4 Papel Fogo", Items(host, "Papeis comprados").TrimEnd());
+		host.Execute("click ItemButton(Clone) 1");
+		host.Execute("click Pipa Arraia");
+		host.Execute("click Proximo");
+		host.Execute("click ItemButton(Clone) 5");
+		host.Execute("click Salvar");
+
+		// the next start's kite wears the saved paper, kite and line
+		host = Play.Start("Inventario", file);
+		GameManager gm = Gm;
+		Assert.True(gm._Corpos[1].gameObject.activeInHierarchy);
+		Assert.False(gm._Corpos[0].gameObject.activeInHierarchy);
+		Assert.Equal("Papel Azul", gm._Corpos[1].material.name);
+		Assert.Equal("Papel Azul", gm._Corpos[1].transform.FindChild("CorpoAlternativo").GetComponent<Renderer>().material.name);
+		Assert.Equal(gm.CarretelColors[1], gm.LineRenderAcess.startColor);
 		System.IO.File.Delete(file);
 	}
 
@@ -160,10 +197,11 @@ public class ShopTests
 
 		host.Execute("click Pipa Arraia");
 		host.Execute("click Tirar Rabiola");
-		Assert.True(gm.inventoryAcess.Rabiola[0].activeSelf);
+		Assert.NotNull(GameObject.Find("Rabiola1"));
 		host.Execute("click Pipa Capucheta");
+		host.Execute("click Rabiola Colorida");
 		host.Execute("click Tirar Rabiola");
-		Assert.False(gm.inventoryAcess.Rabiola[0].activeSelf);
+		Assert.Null(GameObject.Find("Rabiola1"));
 		Assert.Equal(1, gm.showRabiola);
 	}
 
@@ -171,9 +209,11 @@ public class ShopTests
 	public void SaveInfoSavesTheEquipmentAndTheNextStartLoadsIt()
 	{
 		Host host = Play.Start("Inventario");
+		Assert.Equal("Papel Branco", Gm._Corpos[0].material.name);
 		host.Execute("click Pipa Capucheta");
 		host.Execute("click Rabiola Colorida");
 		host.Execute("click Carretel Aluminio");
+		host.Execute("click Tirar Rabiola");
 		host.Execute("click Salvar");
 		Assert.Equal(0.5f, PlayerPrefs.GetFloat("PesoRabiola"));
 
@@ -185,6 +225,10 @@ public class ShopTests
 		Assert.Equal(1, gm.CurrentCarretel);
 		Assert.Equal(1, gm.inventoryAcess.pintarRabiola);
 		Assert.Equal(0.5f, gm.AtributoAcess.PesoRabiola);
+		// and puts it on the kite: the reel, the tail's look, and the tail taken off
+		Assert.True(gm.Modelos_Carreteis[1].activeInHierarchy && !gm.Modelos_Carreteis[0].activeInHierarchy);
+		Assert.Equal("Rabiola Colorida", gm.inventoryAcess.localRabiola[0].sprite.name);
+		Assert.Null(GameObject.Find("Rabiola1"));
 	}
 
 	[Fact]

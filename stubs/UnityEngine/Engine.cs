@@ -329,6 +329,7 @@ namespace UnityEngine
 		public static int GetInt(string key) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : 0; }
 		public static float GetFloat(string key) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : 0; }
 		public static string GetString(string key) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : ""; }
+		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void SetInt(string key, int value) { Set(key, value); }
 		public static void SetFloat(string key, float value) { Set(key, value); }
 		public static void SetString(string key, string value) { Set(key, value); }
