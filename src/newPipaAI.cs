@@ -73,6 +73,11 @@ public class newPipaAI : MonoBehaviour {
             }
         }
 
+        if(esquerda_Cima || esquerda_Baixo)
+        {
+            Movement = PipaMovement.Fly_Retao_Esquerda;
+        }
+
         yield return null;
         }
     private float RandonMax;
@@ -106,7 +111,8 @@ public class newPipaAI : MonoBehaviour {
 
                 if(_globalTimer2 >= RandonMax)
                 {
-                    
+                    _globalTimer2 = 0;
+                    backRotation = false;
                     Movement = PipaMovement.Idle;
                 }
 
@@ -131,6 +137,7 @@ public class newPipaAI : MonoBehaviour {
                 {
                     if (transform.localEulerAngles.z <= 280)
                     {
+                        TempoMax = Random.Range(2, 5);
                         ActionString = "Direita_Direto";
                         Movement = PipaMovement.Fly;
                     }
@@ -224,8 +231,12 @@ public class newPipaAI : MonoBehaviour {
             StopAllCoroutines();
             transform.eulerAngles = new Vector3(transform.localEulerAngles.x, transform.localEulerAngles.y, 270);
             transform.Translate((Vector3.up) * Time.deltaTime * 15);
-
-
+            if (FlyTimer >= TempoMax)
+            {
+                TempoMax = 0;
+                FlyTimer = 0;
+                Movement = PipaMovement.Idle;
+            }
         }else
         if (ActionString == "Direita_Retao")
         {
@@ -236,6 +247,7 @@ public class newPipaAI : MonoBehaviour {
             if (Mathf.Abs(transform.position.y - PontoBaixo.transform.position.y) <= 10 || FlyTimer >= TempoMax)
             {
                 TempoMax = 0;
+                FlyTimer = 0;
                 Movement = PipaMovement.Idle;
             }
         }else
@@ -247,6 +259,7 @@ public class newPipaAI : MonoBehaviour {
             if (Mathf.Abs(transform.position.y - PontoBaixo.transform.position.y) <= 10 || FlyTimer >= TempoMax)
             {
                 TempoMax = 0;
+                FlyTimer = 0;
                 Movement = PipaMovement.Idle;
             }
         }

@@ -48,10 +48,10 @@ public class FestivalTests
 		foreach (string scene in new[] { "Festival", "FestivalLastPipaAI" })
 		{
 			Host host = Round(scene, "");
-			Vector3 novaStart = scene == "Festival" ? Kites<newPipaAI>()[0].transform.position : Vector3.zero;
 			host.Execute("wait 15");
 			Assert.All(Kites<PipaAI>().Where(k => k.enabled), k => Assert.True(k.JaComecou));
 			Assert.All(Kites<LastPipaAI>(), k => Assert.True(k.JaComecou));
+			float novaLeftmost = float.MaxValue;
 			for (int i = 0; i < 30; i++)
 			{
 				host.Execute("wait 0.5");
@@ -61,8 +61,14 @@ public class FestivalTests
 					Assert.InRange(view.x, 0.049f, 0.951f);
 					Assert.InRange(view.y, -0.1f, 1.1f);
 				}
+				// the newPipaAI flies across and its straight flight ends within the view; from the left it flies back
+				foreach (Transform t in Kites<newPipaAI>().Select(k => k.transform))
+				{
+					Assert.InRange(Camera.main.WorldToViewportPoint(t.position).x, 0, 1);
+					novaLeftmost = System.Math.Min(novaLeftmost, t.position.x);
+				}
 			}
-			if (scene == "Festival") Assert.True((Kites<newPipaAI>()[0].transform.position - novaStart).magnitude > 5);
+			if (scene == "Festival") Assert.True(novaLeftmost < -20 && Kites<newPipaAI>()[0].transform.position.x > novaLeftmost);
 			else Assert.Equal(0, inGameManager.inGameCount);
 			Assert.DoesNotContain("Exception", Play.Log.ToString());
 		}

@@ -98,6 +98,12 @@ public class ShopTests
 		host.Execute("click Comprar com ouro");
 		Assert.Equal(0, PlayerPrefs.GetInt("Ouro"));
 		Assert.Equal(1, PlayerPrefs.GetInt("PapelPipaColecaoElemental0"));
+
+		// the developer's keys that add money (Space) and erase the save (C) do nothing in a player's build
+		host.Execute("key Space");
+		host.Execute("key C");
+		Assert.Equal(20, PlayerPrefs.GetInt("Dinheiro"));
+		Assert.Equal(1, PlayerPrefs.GetInt("PapelPipa0"));
 	}
 
 	[Fact]

@@ -108,6 +108,8 @@ namespace UnityEngine
 
 	public static class Debug
 	{
+		// The host runs the game as a player's build, not a development one.
+		public static bool isDebugBuild { get { return false; } }
 		public static void Log(object message) { Console.Error.WriteLine(message); }
 		public static void DrawLine(Vector3 start, Vector3 end) { }
 		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
