@@ -454,7 +454,7 @@ public partial class GameManager : MonoBehaviour
 						this.PriceLocal_Ouro.text = MakeButtonDetalhes [int.Parse (MakeIDCode)].PriceOuro.ToString ();
 						this.Colecao.sprite = MakeButtonDetalhes [int.Parse (MakeIDCode)].ColecaoItem;
 						this.Raridade.sprite = MakeButtonDetalhes [int.Parse (MakeIDCode)].Raridade;
-						this.Atributo_1.text = MakeButtonDetalhes [int.Parse (MakeIDCode)].ResistenciaLinha.ToString ();
+						this.Atributo_1.text = MakeButtonDetalhes [int.Parse (MakeIDCode)].PesoRabiola.ToString ();
 						this.Atributo_2.text = MakeButtonDetalhes [int.Parse (MakeIDCode)].Corte.ToString ();
 						inventoryAcess.CurrentArray = 0;
 						ChangeDetalhe (inventoryAcess.CurrentArray, int.Parse (MakeIDCode));
@@ -465,7 +465,7 @@ public partial class GameManager : MonoBehaviour
 						this.PriceLocal_Ouro.text = MakeButtonDetalhesTimes [int.Parse (MakeIDCode)].PriceOuro.ToString ();
 						this.Colecao.sprite = MakeButtonDetalhesTimes [int.Parse (MakeIDCode)].ColecaoItem;
 						this.Raridade.sprite = MakeButtonDetalhesTimes [int.Parse (MakeIDCode)].Raridade;
-						this.Atributo_1.text = MakeButtonDetalhesTimes [int.Parse (MakeIDCode)].ResistenciaLinha.ToString ();
+						this.Atributo_1.text = MakeButtonDetalhesTimes [int.Parse (MakeIDCode)].PesoRabiola.ToString ();
 						this.Atributo_2.text = MakeButtonDetalhesTimes [int.Parse (MakeIDCode)].Corte.ToString ();
 						inventoryAcess.CurrentArray = 1;
 						ChangeDetalhe (inventoryAcess.CurrentArray, int.Parse (MakeIDCode));
@@ -476,7 +476,7 @@ public partial class GameManager : MonoBehaviour
 						this.PriceLocal_Ouro.text = MakeButtonDetalhesDocinhos [int.Parse (MakeIDCode)].PriceOuro.ToString ();
 						this.Colecao.sprite = MakeButtonDetalhesDocinhos [int.Parse (MakeIDCode)].ColecaoItem;
 						this.Raridade.sprite = MakeButtonDetalhesDocinhos [int.Parse (MakeIDCode)].Raridade;
-						this.Atributo_1.text = MakeButtonDetalhesDocinhos [int.Parse (MakeIDCode)].ResistenciaLinha.ToString ();
+						this.Atributo_1.text = MakeButtonDetalhesDocinhos [int.Parse (MakeIDCode)].PesoRabiola.ToString ();
 						this.Atributo_2.text = MakeButtonDetalhesDocinhos [int.Parse (MakeIDCode)].Corte.ToString ();
 						inventoryAcess.CurrentArray = 2;
 						ChangeDetalhe (inventoryAcess.CurrentArray, int.Parse (MakeIDCode));

@@ -364,7 +364,7 @@ public class LastPipaAI : MonoBehaviour {
 				else if(DistanceCima <= 150)
 				{
 
-					int RandomIndex = Random.Range(0,2);
+					int RandomIndex = Random.Range(0,3);
 					int RandomIndex1 = Random.Range(0,2);
 					if(RandomIndex == 0)
 					{
@@ -454,7 +454,7 @@ public class LastPipaAI : MonoBehaviour {
 			_globalTimer += Time.deltaTime;
 			if(_globalTimer >= 0.3f)
 			{
-				Disbica(ChangeRotation,true,"Direito");
+				Disbica(ChangeRotation,true,"Esquerda");
 				_globalTimer = 0f;
 			}
 			if(_globalMessage == "Direito")

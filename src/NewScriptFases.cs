@@ -261,6 +261,7 @@ public class NewScriptFases : MonoBehaviour {
 				if(i==5)
 				{
 					PlayerPrefs.SetInt("Medalha1_1",1);
+					TrofeusLocal[3].sprite = TrofeusFestival[3];
 				}
 
 				CampeonatoCorte_Botoes[i].GetComponent<Button>().interactable = true;

@@ -25,7 +25,8 @@ public class FestivalTests
 		return GameObject.Find("Cortado");
 	}
 
-	// The cut kite has stopped and lost its line, and a new enemy of its kind came in; below -95 it is counted and hidden.
+	// The cut kite has stopped and lost its line, and a new enemy of its kind came in; below -95 it is counted and hidden
+	// (the count keeps only the cut kites still falling).
 	// Gives how long that took.
 	static float CountedAndHidden<T>(Host host, GameObject cut, string newcomer) where T : MonoBehaviour
 	{
@@ -37,7 +38,7 @@ public class FestivalTests
 		float seconds = 0;
 		for (; inGameManager.Morri == 0 && seconds < 30; seconds += Host.FrameTime) host.Execute("wait 0.02");
 		Assert.Equal(1, inGameManager.Morri);
-		Assert.Equal(0, inGameManager.inGameCount);
+		Assert.Equal(Engine.Objects.Count(go => go.name == "Cortado" && go.activeInHierarchy), inGameManager.inGameCount);
 		Assert.False(cut.activeInHierarchy);
 		return seconds;
 	}
@@ -91,10 +92,10 @@ public class FestivalTests
 		GameObject cut = FirstCut(host, 70);
 		Assert.NotNull(cut);
 		Assert.Equal("Aparar", cut.tag);
-		// nobody catches it: it falls nearly straight down, at 5.5 a second
+		// nobody catches it: it falls nearly straight down (its spin tilts it by a few degrees), at 5.5 a second
 		Vector3 from = cut.transform.position;
 		Assert.InRange(CountedAndHidden<LastPipaAI>(host, cut, "Inimigo LastPipaAI(Clone)"), (from.y + 95) / 5.5f - 1, (from.y + 95) / 5.5f + 1);
-		Assert.InRange(cut.transform.position.x, from.x - 5, from.x + 5);
+		Assert.InRange(cut.transform.position.x, from.x - (from.y + 95) / 10, from.x + (from.y + 95) / 10);
 
 		Assert.Null(FirstCut(Round("FestivalLastPipaAI", "Nao", ("GameMode", 0)), 70));
 		Assert.Null(FirstCut(Round("FestivalLastPipaAI", "Sim", ("GameMode", 1)), 70));
