@@ -119,9 +119,8 @@ public class FasesTests
 	[Fact]
 	public void TheAdPanelShowsOnceTheMusicOutlivesTheSceneAndTheNameFieldKeepsItsText()
 	{
-		SetPlayerPrefs.isShowAd = 0;
+		Assert.Contains("Assista um video e ganhe ouro", Play.Run("Fases", ""));
 		Host host = Play.Start("Fases");
-		Assert.True(GameObject.Find("Painel de anuncio") != null);
 		host.Execute("type Nome Zeca");
 		host.Execute("type Nome");
 		Assert.Equal("Zeca", Play.Find<InputField>("Nome").text);

@@ -16,15 +16,25 @@ public class Festival3DTests
 		return host;
 	}
 
-	// Lays the enemy's line across the player's line at height y (the player's line runs from (0,30,40) down to its reel at the origin).
-	static New3DAI CrossAt(float y)
+	// Commands as a player types them, separated by ';'.
+	static void Steer(Host host, string commands)
 	{
-		New3DAI enemy = Enemies[0];
-		enemy.velocity = 0;
-		float z = y * 40 / 30;
-		enemy.transform.position = new Vector3(-15, y, z);
-		enemy.transform.parent.FindChild("Carretel").position = new Vector3(15, y, z);
-		return enemy;
+		foreach (string command in commands.Split(';')) host.Execute(command);
+	}
+
+	// Steers the player's line across an enemy's, below the player's tail, and runs frames until that enemy is cut.
+	// The cut enemy, and the time left just before the cut.
+	static New3DAI Cut(Host host, out float timer)
+	{
+		Steer(host, "key LeftArrow;wait 2;key RightArrow");
+		timer = InGameManager3D.Timer;
+		for (int i = 0; i < 100 && Text("Cortados") == "0"; i++)
+		{
+			timer = InGameManager3D.Timer;
+			host.Execute("wait 0.02");
+		}
+		Assert.Equal("1", Text("Cortados"));
+		return Engine.Objects.Select(go => go.GetComponent<New3DAI>()).Single(ai => ai != null && ai.tag == "Aparar");
 	}
 
 	[Fact]
@@ -57,7 +67,6 @@ public class Festival3DTests
 	public void TheArrowKeysAndSpaceSteerThePlayersKite()
 	{
 		Host host = Round();
-		foreach (New3DAI enemy in Enemies) enemy.transform.parent.gameObject.SetActive(false);
 		host.Execute("key RightArrow");
 		host.Execute("wait 0.5");
 		Assert.True(Player.position.x < -1 && Player.position.y < 28);
@@ -83,24 +92,24 @@ public class Festival3DTests
 	{
 		Host host = Round();
 		int vibrations = Handheld.vibrations;
-		New3DAI enemy = CrossAt(15);
-		host.Execute("wait 0.1");
-		Assert.Equal("1", Text("Cortados"));
+		float timer;
+		New3DAI enemy = Cut(host, out timer);
 		Assert.Equal(50, InGameManager3D.DinheiroObtido);
-		Assert.InRange(InGameManager3D.Timer, 34.8f, 35);
+		Assert.InRange(InGameManager3D.Timer, timer + 4.9f, timer + 5);
 		Assert.False(enemy.enabled);
 		Assert.True(enemy.transform.FindChild("Seta").gameObject.activeSelf);
-		Assert.Equal("Aparar", enemy.tag);
-
 		Assert.Equal(vibrations + 1, Handheld.vibrations);
 		GameObject newcomer = GameObject.Find("Inimigo(Clone)");
 		Assert.Equal(4, newcomer.Kite().meuID);
 
-		host.Execute("wait 5");
+		float y = enemy.transform.position.y;
+		host.Execute("wait 4.9");
+		Assert.Equal(y, enemy.transform.position.y);
+		host.Execute("wait 0.2");
 		Assert.True(enemy.GetComponent<Rigidbody>().useGravity);
 		Assert.False(enemy.transform.FindChild("Seta").gameObject.activeSelf);
 		host.Execute("wait 2");
-		Assert.True(enemy.transform.position.y < 0);
+		Assert.True(enemy.transform.position.y < y - 15);
 		host.Execute("wait 8");
 		Assert.False(enemy.transform.parent.gameObject.activeSelf);
 	}
@@ -109,17 +118,21 @@ public class Festival3DTests
 	public void CatchingAFallingCutKiteScoresAndTakesItAlongTheLine()
 	{
 		Host host = Round();
-		New3DAI enemy = CrossAt(15);
-		host.Execute("wait 0.1");
-		enemy.transform.position = new Vector3(0, 12, 16);
-		host.Execute("wait 0.1");
+		float timer;
+		New3DAI enemy = Cut(host, out timer);
+		Steer(host, "key Space;wait 0.5;key LeftArrow;wait 1;key RightArrow;wait 2;key LeftArrow;wait 0.2;key Space;wait 2;key UpArrow;wait 0.5;key UpArrow;wait 0.4;key UpArrow");
+		for (int i = 0; i < 25 && Text("Aparados") == "0"; i++)
+		{
+			timer = InGameManager3D.Timer;
+			host.Execute("wait 0.02");
+		}
 		Assert.Equal("1", Text("Aparados"));
-		Assert.InRange(InGameManager3D.Timer, 44.6f, 45);
+		Assert.InRange(InGameManager3D.Timer, timer + 9.9f, timer + 10);
 		Assert.Equal("ColliderPlayer", enemy.transform.parent.parent.name);
 		Assert.True(enemy.GetComponent<DeathEnemy3D>().enabled);
 		Assert.False(enemy.GetComponent<DownEnemy3D>().enabled);
 		Assert.Equal("Untagged", enemy.tag);
-		host.Execute("wait 5");
+		host.Execute("wait 5.1");
 		Assert.False(enemy.transform.parent.gameObject.activeSelf);
 	}
 
@@ -127,11 +140,10 @@ public class Festival3DTests
 	public void BeingCutLosesTheRoundAndSavesTheMoneyAndRecordsOnce()
 	{
 		Host host = Round(("Dinheiro", 10), ("RecordCorte3D", 0), ("RecordAparou3D", 4), ("AvaliacaoCorte3D", 3));
-		CrossAt(15);
-		host.Execute("wait 0.1");
-		CrossAt(28.5f);
-		host.Execute("wait 0.1");
+		Steer(host, "key LeftArrow;wait 2;key RightArrow;wait 2;key RightArrow;wait 1.5;key LeftArrow;wait 1;key LeftArrow");
 		ControlCamera control = Play.Find<ControlCamera>("PipaAtual");
+		for (int i = 0; i < 100 && control.enabled; i++) host.Execute("wait 0.02");
+		Assert.Equal("1", Text("Cortados"));
 		Assert.False(control.enabled);
 		Assert.False(control.myLineRender.enabled);
 		Assert.Null(GameObject.Find("Perdeu"));

@@ -30,6 +30,22 @@ static class Play
 		return host;
 	}
 
+	// Runs the example in a process of its own, as a user does, in a new folder; what it printed.
+	public static string Run(string scene, string input)
+	{
+		var start = new System.Diagnostics.ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = Directory.CreateTempSubdirectory().FullName };
+		start.ArgumentList.Add(typeof(Host).Assembly.Location);
+		start.ArgumentList.Add(scene);
+		using (var process = System.Diagnostics.Process.Start(start))
+		{
+			process.StandardInput.Write(input);
+			process.StandardInput.Close();
+			string output = process.StandardOutput.ReadToEnd();
+			process.WaitForExit();
+			return output;
+		}
+	}
+
 	public static T Find<T>(string name) where T : class
 	{
 		return GameObject.Find(name).GetComponent<T>();
