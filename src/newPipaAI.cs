@@ -121,6 +121,7 @@ public class newPipaAI : MonoBehaviour {
                 BackRotation();
                 break;
             case PipaMovement.Idle:
+                FlyTimer = 0;
                 StartCoroutine("Start");
                 Movement = PipaMovement.Waiting;
                 break;
@@ -234,7 +235,6 @@ public class newPipaAI : MonoBehaviour {
             if (FlyTimer >= TempoMax)
             {
                 TempoMax = 0;
-                FlyTimer = 0;
                 Movement = PipaMovement.Idle;
             }
         }else
@@ -247,7 +247,6 @@ public class newPipaAI : MonoBehaviour {
             if (Mathf.Abs(transform.position.y - PontoBaixo.transform.position.y) <= 10 || FlyTimer >= TempoMax)
             {
                 TempoMax = 0;
-                FlyTimer = 0;
                 Movement = PipaMovement.Idle;
             }
         }else
@@ -259,7 +258,6 @@ public class newPipaAI : MonoBehaviour {
             if (Mathf.Abs(transform.position.y - PontoBaixo.transform.position.y) <= 10 || FlyTimer >= TempoMax)
             {
                 TempoMax = 0;
-                FlyTimer = 0;
                 Movement = PipaMovement.Idle;
             }
         }

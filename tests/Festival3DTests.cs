@@ -22,17 +22,24 @@ public class Festival3DTests
 		foreach (string command in commands.Split(';')) host.Execute(command);
 	}
 
+	// Runs frames until done, for at most 2 s; the time left on the round's clock in the frame before.
+	static float Until(Host host, System.Func<bool> done)
+	{
+		float timer = InGameManager3D.Timer;
+		for (int i = 0; i < 100 && !done(); i++)
+		{
+			timer = InGameManager3D.Timer;
+			host.Execute("wait 0.02");
+		}
+		return timer;
+	}
+
 	// Steers the player's line across an enemy's, below the player's tail, and runs frames until that enemy is cut.
 	// The cut enemy, and the time left just before the cut.
 	static New3DAI Cut(Host host, out float timer)
 	{
 		Steer(host, "key LeftArrow;wait 2;key RightArrow");
-		timer = InGameManager3D.Timer;
-		for (int i = 0; i < 100 && Text("Cortados") == "0"; i++)
-		{
-			timer = InGameManager3D.Timer;
-			host.Execute("wait 0.02");
-		}
+		timer = Until(host, () => Text("Cortados") != "0");
 		Assert.Equal("1", Text("Cortados"));
 		return Engine.Objects.Select(go => go.GetComponent<New3DAI>()).Single(ai => ai != null && ai.tag == "Aparar");
 	}
@@ -121,11 +128,7 @@ public class Festival3DTests
 		float timer;
 		New3DAI enemy = Cut(host, out timer);
 		Steer(host, "key Space;wait 0.5;key LeftArrow;wait 1;key RightArrow;wait 2;key LeftArrow;wait 0.2;key Space;wait 2;key UpArrow;wait 0.5;key UpArrow;wait 0.4;key UpArrow");
-		for (int i = 0; i < 25 && Text("Aparados") == "0"; i++)
-		{
-			timer = InGameManager3D.Timer;
-			host.Execute("wait 0.02");
-		}
+		timer = Until(host, () => Text("Aparados") != "0");
 		Assert.Equal("1", Text("Aparados"));
 		Assert.InRange(InGameManager3D.Timer, timer + 9.9f, timer + 10);
 		Assert.Equal("ColliderPlayer", enemy.transform.parent.parent.name);
@@ -142,7 +145,7 @@ public class Festival3DTests
 		Host host = Round(("Dinheiro", 10), ("RecordCorte3D", 0), ("RecordAparou3D", 4), ("AvaliacaoCorte3D", 3));
 		Steer(host, "key LeftArrow;wait 2;key RightArrow;wait 2;key RightArrow;wait 1.5;key LeftArrow;wait 1;key LeftArrow");
 		ControlCamera control = Play.Find<ControlCamera>("PipaAtual");
-		for (int i = 0; i < 100 && control.enabled; i++) host.Execute("wait 0.02");
+		Until(host, () => !control.enabled);
 		Assert.Equal("1", Text("Cortados"));
 		Assert.False(control.enabled);
 		Assert.False(control.myLineRender.enabled);
