@@ -19,7 +19,7 @@ public partial class GameManager : MonoBehaviour
 		string FirstCode = Id[3].ToString ();
 		string MakeIDCode = Id.Substring (0, 2);
 		string IdOnString = Id.Substring (3);
-		string IsPromocional = Id.Substring (5);
+		string Confirmacao = Id.Substring (5);
 		string ActionsLinhasId = Id[2].ToString ();
 		string PapelId = IdOnString.Substring (0, 1);
 		this.audioSource.PlayOneShot (this.Clipes [0]);
@@ -27,7 +27,7 @@ public partial class GameManager : MonoBehaviour
 		
 		if (Application.loadedLevelName == "Loja") {
 			#region Atualizando os outros Menus
-			if (IsPromocional == string.Empty) {
+			if (Confirmacao == string.Empty) {
 				#region Changes On button
 				if (Code == "1") {
 					// Papel Normal
@@ -488,7 +488,7 @@ public partial class GameManager : MonoBehaviour
 			}
 
 			#region Buy Items
-			if (Code == "1" && PapelId == "0" && IsPromocional != string.Empty) {
+			if (Code == "1" && PapelId == "0" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonBuy [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonBuy [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonBuy [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -529,7 +529,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "1" && PapelId == "1" && IsPromocional != string.Empty) {
+			} else if (Code == "1" && PapelId == "1" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonBuyTimes [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						_PapelBuyListTimes [int.Parse (MakeIDCode)] = 1;
@@ -561,7 +561,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "1" && PapelId == "2" && IsPromocional != string.Empty) {
+			} else if (Code == "1" && PapelId == "2" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonBuyColecaoRua [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonBuyColecaoRua [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonBuyColecaoRua [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -601,7 +601,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "1" && PapelId == "3" && IsPromocional != string.Empty) {
+			} else if (Code == "1" && PapelId == "3" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonBuyColecaoHerois [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						_PapelBuyListColecaoHerois [int.Parse (MakeIDCode)] = 1;
@@ -633,7 +633,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "1" && PapelId == "4" && IsPromocional != string.Empty) {
+			} else if (Code == "1" && PapelId == "4" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonBuyColecaoRandom1 [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonBuyColecaoRandom1 [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonBuyColecaoRandom1 [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -673,7 +673,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "1" && PapelId == "5" && IsPromocional != string.Empty) {
+			} else if (Code == "1" && PapelId == "5" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonBuyMosaico [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonBuyMosaico [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonBuyMosaico [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -711,7 +711,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "1" && PapelId == "6" && IsPromocional != string.Empty) {
+			} else if (Code == "1" && PapelId == "6" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonBuyColecaoRandom2 [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonBuyColecaoRandom2 [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonBuyColecaoRandom2 [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -751,7 +751,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "1" && PapelId == "7" && IsPromocional != string.Empty) {
+			} else if (Code == "1" && PapelId == "7" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonBuyColecaoCores [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonBuyColecaoCores [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonBuyColecaoCores [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -791,7 +791,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "1" && PapelId == "8" && IsPromocional != string.Empty) {
+			} else if (Code == "1" && PapelId == "8" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonBuyNatal [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonBuyNatal [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonBuyNatal [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -831,7 +831,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "1" && PapelId == "9" && IsPromocional != string.Empty) {
+			} else if (Code == "1" && PapelId == "9" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonBuyElemental [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonBuyElemental [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonBuyElemental [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -871,7 +871,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "2" && PapelId == "0" && IsPromocional != string.Empty) {
+			} else if (Code == "2" && PapelId == "0" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonLinhas [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonLinhas [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonLinhas [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -909,7 +909,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "3" && PapelId == "0" && IsPromocional != string.Empty) {
+			} else if (Code == "3" && PapelId == "0" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonPipas [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						_PipaBuyList [int.Parse (MakeIDCode)] = 1;
@@ -941,7 +941,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "4" && PapelId == "0" && IsPromocional != string.Empty) {
+			} else if (Code == "4" && PapelId == "0" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonRabiolas [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonRabiolas [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonRabiolas [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -981,7 +981,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "5" && PapelId == "0" && IsPromocional != string.Empty) {
+			} else if (Code == "5" && PapelId == "0" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonCarreteis_6 [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonCarreteis_6 [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonCarreteis_6 [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -1021,7 +1021,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "5" && PapelId == "1" && IsPromocional != string.Empty) {
+			} else if (Code == "5" && PapelId == "1" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonCarreteis_4 [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (HasConnection () && !MakeButtonCarreteis_4 [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonCarreteis_4 [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -1061,7 +1061,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "5" && PapelId == "2" && IsPromocional != string.Empty) {
+			} else if (Code == "5" && PapelId == "2" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonCarreteis_Estilizados [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						_CarretelBuyList_Estilizado [int.Parse (MakeIDCode)] = 1;
@@ -1093,7 +1093,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "5" && PapelId == "3" && IsPromocional != string.Empty) {
+			} else if (Code == "5" && PapelId == "3" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonCarreteis_Times [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						_CarretelBuyList_Times [int.Parse (MakeIDCode)] = 1;
@@ -1125,7 +1125,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "6" && PapelId == "0" && IsPromocional != string.Empty) {
+			} else if (Code == "6" && PapelId == "0" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonLinhas_Atributos [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonLinhas_Atributos [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonLinhas_Atributos [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -1157,7 +1157,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "7" && PapelId == "0" && IsPromocional != string.Empty) {
+			} else if (Code == "7" && PapelId == "0" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonRabiolas_Colors [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonRabiolas_Colors [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonRabiolas_Colors [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -1189,7 +1189,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "8" && PapelId == "0" && IsPromocional != string.Empty) {
+			} else if (Code == "8" && PapelId == "0" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonDetalhes [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonDetalhes [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonDetalhes [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -1221,7 +1221,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "8" && PapelId == "1" && IsPromocional != string.Empty) {
+			} else if (Code == "8" && PapelId == "1" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonDetalhesTimes [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonDetalhesTimes [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonDetalhesTimes [int.Parse (MakeIDCode)].IsPromocao)) {
@@ -1253,7 +1253,7 @@ public partial class GameManager : MonoBehaviour
 						}
 					}
 				}
-			} else if (Code == "8" && PapelId == "2" && IsPromocional != string.Empty) {
+			} else if (Code == "8" && PapelId == "2" && Confirmacao != string.Empty) {
 				if (type == 0) {
 					if (MakeButtonDetalhesDocinhos [int.Parse (MakeIDCode)].Price <= Dinheiro) {
 						if (!MakeButtonDetalhesDocinhos [int.Parse (MakeIDCode)].IsPromocao || (HasConnection () && MakeButtonDetalhesDocinhos [int.Parse (MakeIDCode)].IsPromocao)) {

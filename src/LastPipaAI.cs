@@ -490,9 +490,9 @@ public class LastPipaAI : MonoBehaviour {
 
 	void Raycasting()
 	{
-		var Raycasting = (MeuCarretel.transform.position - transform.position).normalized;
+		var direction = (MeuCarretel.transform.position - transform.position).normalized;
 		RaycastHit Hit;
-		if(Physics.Raycast(transform.position,Raycasting, out Hit, Mathf.Infinity))
+		if(Physics.Raycast(transform.position,direction, out Hit, Mathf.Infinity))
 		{
 			if(Hit.transform.name == "Collider" && Hit.transform != transform && Hit.transform != MeuColisor)
 			{
@@ -650,31 +650,30 @@ public class LastPipaAI : MonoBehaviour {
 	{		
 		transform.Translate(new Vector3(0,1,0) * Time.deltaTime * 10);
 	}
-	void Disbica(bool Lado,bool StartTime,string isContinuous)
+	void Disbica(bool Lado,bool StartTime,string Tipo)
 	{
 		StopCoroutine("ResetDisbicar");
 		StartCoroutine("ResetDisbicar");
 		
 		callFly = true;
-		float _disbicar;
 		float _newDisbicar1 = 0f;
 		float _newDisbicar2 = 0f;
 		
 		ChangeRotation = !ChangeRotation;
 
-		if(isContinuous == "Normal")
+		if(Tipo == "Normal")
 		{
 			rotateSpeed = 8f;
 			_newDisbicar1 = -200f;
 			_newDisbicar2 = 200f;
 		}
-		else if(isContinuous == "Direita")
+		else if(Tipo == "Direita")
 		{
 			rotateSpeed = 4f;
 			_newDisbicar1 = -80f;
 			_newDisbicar2 = 200f;
 		}
-		else if(isContinuous == "Esquerda")
+		else if(Tipo == "Esquerda")
 		{
 			rotateSpeed = 4f;
 			_newDisbicar1 = -200f;
@@ -683,14 +682,11 @@ public class LastPipaAI : MonoBehaviour {
 		
 		if(Lado)
 		{
-			_disbicar = _newDisbicar1;
-			eulerAngleVelocity = new Vector3(eulerAngleVelocity.x,eulerAngleVelocity.y,_disbicar);
+			eulerAngleVelocity = new Vector3(eulerAngleVelocity.x,eulerAngleVelocity.y,_newDisbicar1);
 		}
 		else if(!Lado)
 		{
-			_disbicar = _newDisbicar2;
-			
-			eulerAngleVelocity = new Vector3(eulerAngleVelocity.x,eulerAngleVelocity.y,_disbicar);
+			eulerAngleVelocity = new Vector3(eulerAngleVelocity.x,eulerAngleVelocity.y,_newDisbicar2);
 		}
 	}
 	void PlayerMovementClamping()

@@ -235,8 +235,7 @@ public class PipaAI : MonoBehaviour {
         #endregion
 
         #region RayCast
-        Vector3 temp = this.MeuCarretel.transform.position - transform.position;
-        Vector3 fwd = temp.normalized;
+        Vector3 fwd = (MeuCarretel.transform.position - transform.position).normalized;
         RaycastHit hit;
         if (Physics.Raycast(transform.position, fwd, out hit, Mathf.Infinity))
         {
@@ -420,7 +419,7 @@ public class PipaAI : MonoBehaviour {
             }
         }
     }
-    void Disbica(bool Lado, bool StartTime, string isContinuous) {
+    void Disbica(bool Lado, bool StartTime, string Tipo) {
         startTimer = 0;
         backRotation = false;
         startAI = true;
@@ -428,19 +427,19 @@ public class PipaAI : MonoBehaviour {
 
         float value = 0;
         float value2 = 0;
-        if (isContinuous == "Normal")
+        if (Tipo == "Normal")
         {
             rotateSpeed = 8;
             value = -300;
             value2 = 300;
         }else
-        if (isContinuous == "Direita")
+        if (Tipo == "Direita")
         {
             rotateSpeed = 4;
             value = -80;
             value2 = 300;
         }else
-        if (isContinuous == "Esquerda")
+        if (Tipo == "Esquerda")
         {
             rotateSpeed = 4;
             value = -300;

@@ -263,28 +263,28 @@ public class newPipaAI : MonoBehaviour {
         }
 
     }
-    void Disbica(bool Lado, bool StartTime, string isContinuous)
+    void Disbica(bool Lado, bool StartTime, string Tipo)
     {
         StopCoroutine("ResetDisbicar");
         StartCoroutine("ResetDisbicar");
         float value = 0;
         float value2 = 0;
             ChangeRotation = !ChangeRotation;
-        if (isContinuous == "Normal")
+        if (Tipo == "Normal")
         {
             rotateSpeed = 8;
             value = -300;
             value2 = 300;
         }
         else
-        if (isContinuous == "Direita")
+        if (Tipo == "Direita")
         {
             rotateSpeed = 4;
             value = -80;
             value2 = 300;
         }
         else
-        if (isContinuous == "Esquerda")
+        if (Tipo == "Esquerda")
         {
             rotateSpeed = 4;
             value = -300;
